@@ -1,0 +1,7 @@
+namespace NORRANIAGameScriptInterface {
+    /// <summary>
+    /// A trigger that ends the game.
+    /// </summary>
+    public abstract class IObjectGameOverTrigger : IObjectTrigger {
+    }
+}

@@ -1,0 +1,7 @@
+namespace NORRANIAGameScriptInterface {
+    /// <summary>
+    /// A concrete command trigger with no extra members.
+    /// </summary>
+    public abstract class IObjectPlayerCommandTrigger : IObjectPlayerBaseCommandTrigger {
+    }
+}

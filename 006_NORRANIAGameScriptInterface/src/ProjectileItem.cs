@@ -1,0 +1,36 @@
+namespace NORRANIAGameScriptInterface
+{
+    /// <summary>
+    /// The numbers follow the WeaponItem ids. TOMMYGUN and SUB_MACHINEGUN share 5, so converting
+    /// either to a string can give back the other name.
+    /// </summary>
+    public enum ProjectileItem
+    {
+        /// <summary>
+        /// SpawnProjectile does not accept NONE.
+        /// </summary>
+        NONE = -1, //Is NOT supposed to spawn
+        PISTOL = 24,
+        MAGNUM = 1,
+        SHOTGUN = 2,
+        TOMMYGUN = 5,
+        /// <summary>
+        /// SUB_MACHINEGUN has the value 5 here but 30 in WeaponItem, so it is not the same id as
+        /// WeaponItem.SUB_MACHINEGUN.
+        /// </summary>
+        SUB_MACHINEGUN = 5, //Sub machinegun server-side
+        M60 = 6,
+        SNIPER = 9,
+        SAWED_OFF = 10,
+        UZI = 12,
+        BAZOOKA = 17,
+        ASSAULT = 19, //Commando server side
+        CARBINE = 23,
+        FLAREGUN = 27,
+        REVOLVER = 28,
+        GRENADE_LAUNCHER = 29,
+        SMG = 30,
+        SILENCEDPISTOL = 39,
+        SILENCEDUZI = 40
+    }
+}
