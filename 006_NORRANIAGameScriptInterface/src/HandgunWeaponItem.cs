@@ -45,7 +45,7 @@ namespace NORRANIAGameScriptInterface
         {
             // A NONE item yields type NONE, so an empty slot never reports itself as a secondary
             // weapon.
-            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.RANGED_SECONDARY : WeaponItemType.NONE);
+            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.Handgun : WeaponItemType.NONE);
             this.WeaponItem = weaponItem;
             this.CurrentAmmo = currentAmmo;
             this.SpareMags = spareMags;

@@ -35,7 +35,7 @@ namespace NORRANIAGameScriptInterface
         {
             // A NONE item yields type NONE, so an empty slot never reports itself as a melee
             // weapon.
-            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.MELEE : WeaponItemType.NONE);
+            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.Melee : WeaponItemType.NONE);
             this.WeaponItem = weaponItem;
             this.Durability = durability;
             this.IsMakeshift = isMakeshift;

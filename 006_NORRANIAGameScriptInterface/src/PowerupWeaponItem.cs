@@ -24,7 +24,7 @@ namespace NORRANIAGameScriptInterface
         public PowerupWeaponItem(WeaponItem weaponItem)
         {
             // A NONE item yields type NONE, so an empty slot never reports itself as a powerup.
-            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.POWERUP : WeaponItemType.NONE);
+            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.Powerup : WeaponItemType.NONE);
             this.WeaponItem = weaponItem;
         }
     }

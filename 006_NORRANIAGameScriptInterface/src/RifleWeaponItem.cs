@@ -45,7 +45,7 @@ namespace NORRANIAGameScriptInterface
         {
             // A NONE item yields type NONE, so an empty slot never reports itself as a primary
             // weapon.
-            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.RIFLE_PRIMARY : WeaponItemType.NONE);
+            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.Rifle : WeaponItemType.NONE);
             this.WeaponItem = weaponItem;
             this.CurrentAmmo = currentAmmo;
             this.SpareMags = spareMags;

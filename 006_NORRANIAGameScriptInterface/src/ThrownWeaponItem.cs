@@ -30,7 +30,7 @@ namespace NORRANIAGameScriptInterface
         {
             // A NONE item yields type NONE, so an empty slot never reports itself as a thrown
             // weapon.
-            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.THROWN : WeaponItemType.NONE);
+            this.WeaponItemType = ((weaponItem != WeaponItem.NONE) ? WeaponItemType.Thrown : WeaponItemType.NONE);
             this.WeaponItem = weaponItem;
             this.CurrentAmmo = currentAmmo;
         }
