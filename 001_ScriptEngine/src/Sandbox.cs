@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Security;
 using System.Security.Policy;
@@ -83,7 +84,7 @@ namespace ScriptEngine
             }
 
             // Creo el appdomain
-            AppDomain newDomain = AppDomain.CreateDomain(DomainName, null, setup, pset, typeof(Sandbox).Assembly.Evidence.GetHostEvidence<StrongName>());
+            AppDomain newDomain = AppDomain.CreateDomain(DomainName, null, setup, pset, typeof(Sandbox).Assembly.Evidence.OfType<StrongName>().FirstOrDefault());
 
             // Creo el sandbox
             Sandbox sandbox = (Sandbox)Activator.CreateInstanceFrom(newDomain, typeof(Sandbox).Assembly.ManifestModule.FullyQualifiedName, typeof(Sandbox).FullName).Unwrap();
