@@ -38,6 +38,7 @@ namespace NORRANIAGameScriptInterface
         public ElevatorHandlerHelper(IGame game, string elevatorPrefix, string[] elevatorFloorLetters, string startingFloorLetter)
         {
             this.Game = game;
+            this.ElevatorCurrentFloorLetter = startingFloorLetter;
 
             //Elevator Floor Initialize
             ElevatorFloors = new List<ElevatorFloor>();
@@ -109,9 +110,8 @@ namespace NORRANIAGameScriptInterface
                 //Go to floor
                 if (targetFloor != null && ElevatorCurrentFloorLetter != targetFloor.FloorLetter && targetFloor.ElevatorPathJoint != null)
                 {
-                    // ElevatorCurrentFloorLetter starts as the empty string and is only set in
-                    // ElevatorArrived, so presses have no effect until the elevator has reported
-                    // one arrival.
+                    // ElevatorCurrentFloorLetter starts as startingFloorLetter and is then set
+                    // by each ElevatorArrived.
                     ElevatorFloor startingFloor = GetElevatorFloorByFloorLetter(ElevatorCurrentFloorLetter);
                     if (startingFloor != null && startingFloor.ElevatorPathJoint != null && targetFloor.ElevatorPathJoint != null)
                     {
