@@ -189,7 +189,7 @@ namespace NORRANIA.MP
     /// </summary>
     public class MusicPlayer
     {
-        const string NAudioMD5Hash = "gpjJceijZ0mc2fvu4I0Ecg==";
+        const string NAudioMD5Hash = "mPaAcCU//NqcmNw6aKPTcg==";
 
         static Assembly NAudioAssembly = null;
         
@@ -499,8 +499,8 @@ namespace NORRANIA.MP
             if (m_looping != value)
             {
                 m_looping = value;
-                // No case in the worker handles LoopingUpdated. The new value reaches only tracks
-                // started by later Play commands, through PlayFile.
+                // The worker sets it on the active track's LoopStream; later tracks get it
+                // through PlayFile.
                 StoreCommand(new Command(CommandType.LoopingUpdated));
             }
         }
@@ -670,6 +670,7 @@ namespace NORRANIA.MP
 
                                 if (!System.IO.File.Exists(currentCommand.File))
                                 {
+                                    m_trackActive = null;
                                     break;
                                 }
 
@@ -828,6 +829,16 @@ namespace NORRANIA.MP
                                 // Pan is set directly, even during a crossfade, because fades only
                                 // change volume.
                                 m_trackActive.WaveChannel.Pan = this.Pan;
+                            }
+                            break;
+                        #endregion
+
+                        case CommandType.LoopingUpdated:
+                            #region CommandType.LoopingUpdated
+
+                            if (m_trackActive != null && m_trackActive.LoopStream != null)
+                            {
+                                m_trackActive.LoopStream.EnableLooping = this.EnableLooping;
                             }
                             break;
                         #endregion
