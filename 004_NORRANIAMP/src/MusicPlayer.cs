@@ -189,7 +189,7 @@ namespace NORRANIA.MP
     /// </summary>
     public class MusicPlayer
     {
-        const string NAudioMD5Hash = "mPaAcCU//NqcmNw6aKPTcg==";
+        const string NAudioMD5Hash = "23heNan0sM/vpZFBQe6fKA==";
 
         static Assembly NAudioAssembly = null;
         

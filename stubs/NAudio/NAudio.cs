@@ -175,31 +175,26 @@ namespace NAudio.Wave
         public override int Read(byte[] buffer, int offset, int count)
         {
             int sourceChannels = m_source.WaveFormat.Channels;
-            int frames = count / m_waveFormat.BlockAlign;
-            int sourceCount = frames * m_source.WaveFormat.BlockAlign;
+            int sourceCount = count / m_waveFormat.BlockAlign * m_source.WaveFormat.BlockAlign;
             if (m_sourceBuffer.Length < sourceCount)
             {
                 m_sourceBuffer = new byte[sourceCount];
             }
-            int read = m_source.Read(m_sourceBuffer, 0, sourceCount);
-            frames = read / m_source.WaveFormat.BlockAlign;
+            int frames = m_source.Read(m_sourceBuffer, 0, sourceCount) / m_source.WaveFormat.BlockAlign;
+            float[] source = new float[frames * sourceChannels];
+            Buffer.BlockCopy(m_sourceBuffer, 0, source, 0, frames * m_source.WaveFormat.BlockAlign);
 
             float left = Volume * (Pan > 0f ? 1f - Pan : 1f);
             float right = Volume * (Pan < 0f ? 1f + Pan : 1f);
+            float[] stereo = new float[frames * 2];
             for (int frame = 0; frame < frames; frame++)
             {
-                int source = frame * m_source.WaveFormat.BlockAlign;
-                float first = BitConverter.ToSingle(m_sourceBuffer, source);
-                float second = sourceChannels > 1 ? BitConverter.ToSingle(m_sourceBuffer, source + sizeof(float)) : first;
-                WriteSample(buffer, offset + frame * 8, first * left);
-                WriteSample(buffer, offset + frame * 8 + 4, second * right);
+                // A mono source gives its one sample to both sides.
+                stereo[frame * 2] = source[frame * sourceChannels] * left;
+                stereo[frame * 2 + 1] = source[frame * sourceChannels + (sourceChannels > 1 ? 1 : 0)] * right;
             }
+            Buffer.BlockCopy(stereo, 0, buffer, offset, frames * m_waveFormat.BlockAlign);
             return frames * m_waveFormat.BlockAlign;
-        }
-
-        private static void WriteSample(byte[] buffer, int offset, float sample)
-        {
-            Buffer.BlockCopy(BitConverter.GetBytes(sample), 0, buffer, offset, sizeof(float));
         }
 
         protected override void Dispose(bool disposing)
