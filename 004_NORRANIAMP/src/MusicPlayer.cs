@@ -671,6 +671,12 @@ namespace NORRANIA.MP
                                 if (!System.IO.File.Exists(currentCommand.File))
                                 {
                                     m_trackActive = null;
+                                    // With no track fading, no fade end will set Stopped.
+                                    if (m_trackFading == null)
+                                    {
+                                        m_channelState = MusicPlayer.ChannelState.Stopped;
+                                        m_currentFile = "";
+                                    }
                                     break;
                                 }
 
@@ -694,6 +700,10 @@ namespace NORRANIA.MP
                                 {
                                     m_trackActive = null;
                                     m_currentFile = "";
+                                    if (m_trackFading == null)
+                                    {
+                                        m_channelState = MusicPlayer.ChannelState.Stopped;
+                                    }
                                 }
                                 break;
                             }

@@ -152,6 +152,11 @@ namespace NORRANIA.Tests
             WaitFor(channel, MusicPlayer.ChannelState.Stopped);
             Assert.Equal("", channel.CurrentFile);
 
+            // On an idle channel no fade-out ends to set Stopped.
+            channel.Play(Missing, 500);
+            WaitFor(channel, MusicPlayer.ChannelState.Stopped);
+            Assert.Equal("", channel.CurrentFile);
+
             channel.Play(Low);
             WaitFor(channel, MusicPlayer.ChannelState.Playing);
             channel.Play(Missing, 500);
