@@ -70,7 +70,7 @@ namespace ScriptEngine
             PermissionSet pset = new PermissionSet(PermissionState.None);
             
             // For reflection... needed by the dynamic operator to search a method name..
-            pset.AddPermission(new ReflectionPermission(PermissionState.Unrestricted));
+            pset.AddPermission(new ReflectionPermission(ReflectionPermissionFlag.RestrictedMemberAccess));
 
             // Para ejecutar...
             pset.AddPermission(new SecurityPermission(SecurityPermissionFlag.Execution));
@@ -78,7 +78,7 @@ namespace ScriptEngine
             // si no se creo ninguno... sino existen
             if (m_appDomains == null)
             {
-                // The grant set is only Execution plus unrestricted reflection; everything else
+                // The grant set is only Execution plus restricted member access; everything else
                 // has to be asserted by fully trusted code.
                 m_appDomains = new Dictionary<Sandbox, AppDomain>();
             }

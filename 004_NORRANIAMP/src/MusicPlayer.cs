@@ -196,6 +196,7 @@ namespace NORRANIA.MP
         string m_currentFile;
         ChannelState m_channelState;
         object m_startCommandThreadLockObject;
+        object m_trackLockObject;
 
         Thread m_commandThread;
         Queue m_commandQueue;
@@ -379,6 +380,7 @@ namespace NORRANIA.MP
             m_commandQueue = Queue.Synchronized(new Queue());
 
             m_startCommandThreadLockObject = new object();
+            m_trackLockObject = new object();
         }
         #endregion
 
@@ -627,6 +629,9 @@ namespace NORRANIA.MP
             Command currentCommand;
             bool trackCrossfading = false;
 
+            // The worker holds the track lock while it runs commands and steps fades, so Dispose
+            // cannot close the tracks while a command is half done.
+            Monitor.Enter(m_trackLockObject);
             currentCommand = ReadCommand();
 
             while (currentCommand != null || trackCrossfading)
@@ -867,11 +872,13 @@ namespace NORRANIA.MP
 
                 if (trackCrossfading && currentCommand == null)
                 {
-                    // A 1 ms sleep between fade steps when no command is waiting, so the loop does
-                    // not spin a core for the length of the fade.
-                    Thread.Sleep(System.Convert.ToInt32(1));
+                    // A 1 ms wait between fade steps when no command is waiting, so the loop does
+                    // not spin a core for the length of the fade. The wait lets Dispose take the
+                    // track lock.
+                    Monitor.Wait(m_trackLockObject, System.Convert.ToInt32(1));
                 }
             }
+            Monitor.Exit(m_trackLockObject);
 
 
             // Clearing the thread and calling startCommandThread under the same lock picks up
@@ -1031,7 +1038,12 @@ namespace NORRANIA.MP
             lock (m_startCommandThreadLockObject)
             {
                 m_commandQueue.Clear();  
-                CloseWaveOut();
+                // Waits for the worker to finish its current command, so no track it creates is
+                // left playing.
+                lock (m_trackLockObject)
+                {
+                    CloseWaveOut();
+                }
                 m_channelState = MusicPlayer.ChannelState.Stopped;
             }
         }

@@ -1,7 +1,7 @@
 namespace NORRANIAGameScriptInterface
 {
     /// <summary>
-    /// The numbers follow the WeaponItem ids. TOMMYGUN and SUB_MACHINEGUN share 5, so converting
+    /// The numbers follow the WeaponItem ids. SMG and SUB_MACHINEGUN share 30, so converting
     /// either to a string can give back the other name.
     /// </summary>
     public enum ProjectileItem
@@ -15,10 +15,9 @@ namespace NORRANIAGameScriptInterface
         SHOTGUN = 2,
         TOMMYGUN = 5,
         /// <summary>
-        /// SUB_MACHINEGUN has the value 5 here but 30 in WeaponItem, so it is not the same id as
-        /// WeaponItem.SUB_MACHINEGUN.
+        /// SUB_MACHINEGUN has the value 30, the same id as WeaponItem.SUB_MACHINEGUN.
         /// </summary>
-        SUB_MACHINEGUN = 5, //Sub machinegun server-side
+        SUB_MACHINEGUN = 30, //Sub machinegun server-side
         M60 = 6,
         SNIPER = 9,
         SAWED_OFF = 10,

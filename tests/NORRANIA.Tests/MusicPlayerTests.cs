@@ -139,6 +139,20 @@ namespace NORRANIA.Tests
             Assert.Equal(MusicPlayer.ChannelState.Stopped, channel.CurrentChannelState);
             Assert.NotSame(channel, MusicPlayer.Channel(7));
 
+            // Disposed while the worker may be starting the track, no channel is left playing.
+            List<MusicPlayer> starting = new List<MusicPlayer>();
+            for (int step = 0; step < 100; step++)
+            {
+                starting.Add(MusicPlayer.Channel(10));
+                starting[step].Play(Low);
+                for (Stopwatch delay = Stopwatch.StartNew(); delay.Elapsed.TotalMilliseconds < step * 0.01; )
+                {
+                }
+                MusicPlayer.DisposeChannel(10);
+            }
+            Thread.Sleep(500);
+            Assert.All(starting, player => Assert.Equal(MusicPlayer.ChannelState.Stopped, player.CurrentChannelState));
+
             MusicPlayer other = MusicPlayer.Channel(8);
             MusicPlayer.DisposeAllChannels();
             Assert.NotSame(other, MusicPlayer.Channel(8));

@@ -29,6 +29,9 @@ namespace NORRANIA.Tests
             Assert.Equal(WeaponItemType.NONE, new ThrownWeaponItem(WeaponItem.NONE, 0).WeaponItemType);
             Assert.Equal(WeaponItemType.NONE, new MeleeWeaponItem(WeaponItem.NONE, 0f, false).WeaponItemType);
             Assert.Equal(WeaponItemType.NONE, new PowerupWeaponItem(WeaponItem.NONE).WeaponItemType);
+
+            // Projectiles share the weapon ids.
+            Assert.Equal(ProjectileItem.SUB_MACHINEGUN, (ProjectileItem)(int)WeaponItem.SUB_MACHINEGUN);
         }
 
         [Fact]
