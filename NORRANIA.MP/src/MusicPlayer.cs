@@ -20,7 +20,7 @@ namespace NORRANIA.MP
     {
         Type m_type;
         object m_instance;
-        static int mInstanceIDCounter = 0;
+        static int m_instanceIDCounter = 0;
         static Assembly m_loopStreamAssembly = null;
         static string m_script =
         @"using System;
@@ -142,7 +142,7 @@ namespace NORRANIA.MP
             m_instance = loopStreamInstance;
             // Interlocked keeps IDs unique when tracks are created from several command threads at
             // once.
-            InstanceID = Interlocked.Increment(ref LoopStreamWrapper.mInstanceIDCounter);
+            InstanceID = Interlocked.Increment(ref LoopStreamWrapper.m_instanceIDCounter);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace NORRANIA.MP
             }
             set
             {
-                SetVolumne(value);
+                SetVolume(value);
             }
         }
 
@@ -452,7 +452,7 @@ namespace NORRANIA.MP
         /// Values are clamped to 0..1. A command is queued only when the clamped value differs, so
         /// repeated sets of the same volume cost nothing.
         /// </summary>
-        void SetVolumne(float value)
+        void SetVolume(float value)
         {
             //volume can between 0 to 1, which 1 == 100% volume 0 == 0% volume
             if (value < 0f)
@@ -1255,8 +1255,8 @@ namespace NORRANIA.MP
         /// </summary>
         class Track
         {
-            static int mInstanceIDCounter = 0;
-            int mInstanceID;
+            static int m_instanceIDCounter = 0;
+            int m_instanceID;
 
             object m_disposeObject;
 
@@ -1287,7 +1287,7 @@ namespace NORRANIA.MP
             /// </summary>
             public bool PlayFile(string file, bool enableLooping, float volume = 1f, float pan = 0f)
             {
-                mInstanceID = Interlocked.Increment(ref Track.mInstanceIDCounter);
+                m_instanceID = Interlocked.Increment(ref Track.m_instanceIDCounter);
                 IsDisposed = false;
                 // The dispose lock is created here, so TrackCloseWaveOut requires PlayFile to have
                 // been called first.

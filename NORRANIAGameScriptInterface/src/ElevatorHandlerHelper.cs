@@ -51,13 +51,13 @@ namespace NORRANIAGameScriptInterface
                     var button = Game.GetObjectsByCustomID(string.Format("{0}_BtnFloor_{1}", elevatorPrefix, floorLetter));
                     var pathJoint = Game.GetObjectsByCustomID(string.Format("{0}_PathJoint_{1}", elevatorPrefix, floorLetter));
 
-                    ElevatorFloor ElevatorFloor = new ElevatorFloor();
-                    ElevatorFloor.FloorLetter = floorLetter;
+                    ElevatorFloor elevatorFloor = new ElevatorFloor();
+                    elevatorFloor.FloorLetter = floorLetter;
                     // Only the first object with the ID is used; a missing or wrongly typed object
                     // gives a null button rather than an exception.
-                    ElevatorFloor.FloorButton = button.Length >= 1 && button[0] is IObjectTrigger ? (IObjectTrigger)button[0] : null;
-                    ElevatorFloor.ElevatorPathJoint = pathJoint.Length >= 1 && pathJoint[0] is IObjectElevatorPathJoint ? (IObjectElevatorPathJoint)pathJoint[0] : null;
-                    this.ElevatorFloors.Add(ElevatorFloor);
+                    elevatorFloor.FloorButton = button.Length >= 1 && button[0] is IObjectTrigger ? (IObjectTrigger)button[0] : null;
+                    elevatorFloor.ElevatorPathJoint = pathJoint.Length >= 1 && pathJoint[0] is IObjectElevatorPathJoint ? (IObjectElevatorPathJoint)pathJoint[0] : null;
+                    this.ElevatorFloors.Add(elevatorFloor);
                 }
             }
 

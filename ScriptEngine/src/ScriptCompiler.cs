@@ -33,10 +33,10 @@ namespace ScriptEngine
         /// </summary>
         public static List<string> GetAssemblies(params Type[] types)
         {
-            var tranList = new List<string>();
+            var assemblyLocations = new List<string>();
             if (types != null)
             {
-                var tranDic = new HashSet<System.Reflection.Assembly>();
+                var addedAssemblies = new HashSet<System.Reflection.Assembly>();
 
                 for (int i = 0; i < types.Length; i++)
                 {
@@ -44,17 +44,17 @@ namespace ScriptEngine
                     var assembly = System.Reflection.Assembly.GetAssembly(types[i]);
                     // Deduplicates because several types often live in the same assembly, such as
                     // System.String and System.Int32.
-                    if (!tranDic.Contains(assembly))
+                    if (!addedAssemblies.Contains(assembly))
                     {
-                        tranDic.Add(assembly);
-                        tranList.Add(assembly.Location);
+                        addedAssemblies.Add(assembly);
+                        assemblyLocations.Add(assembly.Location);
                     }
                 }
                 // limpiar
-                tranDic.Clear();
-                tranDic = null;
+                addedAssemblies.Clear();
+                addedAssemblies = null;
             }
-            return tranList;
+            return assemblyLocations;
         }
 
         /// <summary>
