@@ -875,7 +875,7 @@ namespace NORRANIA.MP
                     // A 1 ms wait between fade steps when no command is waiting, so the loop does
                     // not spin a core for the length of the fade. The wait lets Dispose take the
                     // track lock.
-                    Monitor.Wait(m_trackLockObject, System.Convert.ToInt32(1));
+                    Monitor.Wait(m_trackLockObject, 1);
                 }
             }
             Monitor.Exit(m_trackLockObject);
@@ -1403,13 +1403,13 @@ namespace NORRANIA.MP
                     {
                         try
                         {
-                            Thread.Sleep(Convert.ToInt32(250));
+                            Thread.Sleep(250);
 
                             if (SoundOutput != null)
                             {
                                 for (int tries = 3; SoundOutput.PlaybackState != 0 && tries > 0; tries--)
                                 {
-                                    Thread.Sleep(Convert.ToInt32(100));
+                                    Thread.Sleep(100);
                                 }
                             }
 
