@@ -118,9 +118,8 @@ namespace NORRANIALanguageTool
                         {
                             if (reader.NodeType == XmlNodeType.Element)
                             {
-                                // Only the first element decides whether a file counts, because
-                                // the loop breaks after it; a file whose first element is neither
-                                // texts nor editorhelp is never added.
+                                // Other elements are skipped, so the first texts or editorhelp
+                                // element anywhere in the file decides whether and where it counts.
                                 bool isWorthy = false;
                                 Dictionary<string, string> languageFileMappings = null;
                                 
